@@ -14,6 +14,7 @@ public class WindComponent : MonoBehaviour {
 	void OnEnable()
 	{
 		TurnedOff = 0;
+		StartCoroutine(FlipOff());
 	}
 
 	IEnumerator FlipOff()
