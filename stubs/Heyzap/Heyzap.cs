@@ -7,22 +7,9 @@ using UnityEngine;
 
 namespace Heyzap
 {
-    class AdSlot
+    static class Ads
     {
-        readonly string kind;
-        bool ready;
-        public Action<string, string> listener;
-        public AdSlot(string kind) { this.kind = kind; }
-
-        public void Fetch()
-        {
-            ready = true;
-            listener?.Invoke("available", "default");
-        }
-
-        public bool IsAvailable() => ready;
-
-        public void Show()
+        public static void Show(string kind, ref bool ready, Action<string, string> listener)
         {
             if (!ready) { listener?.Invoke("failed", "default"); return; }
             ready = false;
@@ -36,26 +23,29 @@ namespace Heyzap
     public static class HZVideoAd
     {
         public delegate void AdDisplayListener(string adState, string adTag);
-        static AdSlot slot = new AdSlot("video");
-        public static void Fetch() => slot.Fetch();
-        public static bool IsAvailable() => slot.IsAvailable();
-        public static void Show() => slot.Show();
-        public static void SetDisplayListener(AdDisplayListener listener) => slot.listener = (state, tag) => listener(state, tag);
+        static bool ready;
+        static AdDisplayListener listener;
+        public static void Fetch() { ready = true; listener?.Invoke("available", "default"); }
+        public static bool IsAvailable() => ready;
+        public static void Show() => Ads.Show("video", ref ready, listener == null ? null : listener.Invoke);
+        public static void SetDisplayListener(AdDisplayListener displayListener) => listener = displayListener;
     }
 
     public static class HZIncentivizedAd
     {
         public delegate void AdDisplayListener(string adState, string adTag);
-        static AdSlot slot = new AdSlot("rewarded video");
-        public static void Fetch() => slot.Fetch();
-        public static bool IsAvailable() => slot.IsAvailable();
-        public static void Show() => slot.Show();
-        public static void SetDisplayListener(AdDisplayListener listener) => slot.listener = (state, tag) => listener(state, tag);
+        static bool ready;
+        static AdDisplayListener listener;
+        public static void Fetch() { ready = true; listener?.Invoke("available", "default"); }
+        public static bool IsAvailable() => ready;
+        public static void Show() => Ads.Show("rewarded video", ref ready, listener == null ? null : listener.Invoke);
+        public static void SetDisplayListener(AdDisplayListener displayListener) => listener = displayListener;
     }
 
+    // No script fetches an interstitial, so none is ever ready here.
     public static class HZInterstitialAd
     {
-        static AdSlot slot = new AdSlot("interstitial");
-        public static void Show() => slot.Show();
+        static bool ready;
+        public static void Show() => Ads.Show("interstitial", ref ready, null);
     }
 }
