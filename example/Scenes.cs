@@ -173,7 +173,7 @@ public static class Scenes
             given.transform.parent = fail.transform;
 
         gift.HoopSelection = new Sprite[21];
-        for (int i = 1; i <= 20; i++) gift.HoopSelection[i] = Art("HoopSelection_" + Characters[i - 1]);
+        for (int i = 0; i <= 20; i++) gift.HoopSelection[i] = Art("HoopSelection_" + Characters[System.Math.Max(i, 1) - 1]);
         Gift(gift, pass, "", out gift.GiftBoxButton, out gift.AwardedHoopObj, out gift.AwardedHoopImage, out gift.SkipContainer, out gift.NextGiftText, out gift.NextGiftTimer);
         Gift(gift, fail, "Fail", out gift.GiftBoxButtonFail, out gift.AwardedHoopObjFail, out gift.AwardedHoopImageFail, out gift.SkipContainerFail, out gift.NextGiftTextFail, out gift.NextGiftTimerFail);
     }

@@ -108,12 +108,13 @@ public class LevelTests
     public void AnAdComesOnEverySeventhResultOrRestartUnlessNoAds()
     {
         Launch("Level1");
-        for (int i = 0; i < 6; i++) Assert.DoesNotContain("Ad:", Do("click RestartButton", "wait 0.1"));
+        for (int i = 0; i < 5; i++) Assert.DoesNotContain("Ad:", Do("click RestartButton", "wait 0.1"));
         PassLevel();
+        Assert.Equal(6, UIManager.Adcounter);
+        Assert.Contains("Ad: video on screen", Do("click PassRestartButton", "wait 0.1"));
         Assert.Equal(0, UIManager.Adcounter);
         Launch("Level1", ("NoAds", 1));
-        for (int i = 0; i < 6; i++) Do("click RestartButton", "wait 0.1");
-        Assert.DoesNotContain("Ad:", Do("click RestartButton", "wait 0.1"));
+        for (int i = 0; i < 7; i++) Assert.DoesNotContain("Ad:", Do("click RestartButton", "wait 0.1"));
         Assert.Equal(7, UIManager.Adcounter);
     }
 
