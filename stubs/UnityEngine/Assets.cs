@@ -39,7 +39,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => saved[key] = value;
         public static string GetString(string key) => saved.TryGetValue(key, out object v) && v is string s ? s : "";
         public static void SetString(string key, string value) => saved[key] = value;
-        public static void DeleteAll() => saved.Clear();
         /// <summary>Host API: every saved key and value.</summary>
         public static IEnumerable<KeyValuePair<string, object>> All => saved;
     }
@@ -68,7 +67,6 @@ namespace UnityEngine.UI
     {
         public string text = "";
         public int fontSize = 14;
-        public Font font;
     }
 
     public class Image : Graphic

@@ -32,9 +32,6 @@ namespace UnityEngine
             copy.transform.localScale = original.transform.localScale;
             return copy;
         }
-
-        public static GameObject Instantiate(GameObject original) =>
-            Instantiate(original, original.transform.position, original.transform.rotation);
     }
 
     public class GameObject : Object
@@ -52,7 +49,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public bool activeSelf => active;
         public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public T GetComponent<T>()
@@ -92,12 +88,6 @@ namespace UnityEngine
 
         public static GameObject[] FindGameObjectsWithTag(string tag) =>
             Engine.objects.FindAll(o => o.tag == tag && o.activeInHierarchy).ToArray();
-
-        public void SendMessage(string methodName, object value = null)
-        {
-            foreach (Component c in components.ToArray())
-                if (c is MonoBehaviour b) Engine.Send(b, methodName, value == null ? new object[0] : new[] { value });
-        }
     }
 
     public class Component : Object
