@@ -13,11 +13,11 @@ public class ShootBall : MonoBehaviour {
 	private bool PressCanShoot;
 
 	void Update () {
-		// Only a press that began while shooting was allowed fires on release. The tutorial fires
-		// its scripted first shot itself through ShootHoop1.
+		// Only a press that began while shooting was allowed, and not over a UI element, fires on
+		// release. The tutorial fires its scripted first shot itself through ShootHoop1.
 		if(Input.GetMouseButtonDown(0)){
 			Power = 0;
-			PressCanShoot = UIManager.CanShootHoops && !TheGameManager.TutorialCantShoot && !TheGameManager.TutorialShootHoop && GameManager.HoopsThisLevelGlobal > 0;
+			PressCanShoot = !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId) && UIManager.CanShootHoops && !TheGameManager.TutorialCantShoot && !TheGameManager.TutorialShootHoop && GameManager.HoopsThisLevelGlobal > 0;
 		}
 		if(Input.GetMouseButton(0)){
 			AimPoint = Input.mousePosition;

@@ -11,6 +11,9 @@ public class LevelTests
     public void ShotsCountDownActivatePolesCollectDiamondsAndPassTheLevel()
     {
         Launch("Level1");
+        Do("press 980 1800 ui", "wait 0.5", "release", "wait 0.1");
+        Assert.Equal("4", Text("HoopsLeftText"));
+        Assert.Null(Find(Hoop));
         Do(Shot);
         Assert.Equal("3", Text("HoopsLeftText"));
         Assert.True(Find(Hoop).transform.position.z > -10);

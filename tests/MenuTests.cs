@@ -36,7 +36,9 @@ public class MenuTests
     public void MenuTapShootsTheBallButNotWhileTheSettingsPanelIsOpen()
     {
         Launch("MainMenu");
-        Do("wait 0.1", "tap 500 900", "wait 0.5");
+        Do("wait 0.1", "press 500 1800 ui", "wait 0.1", "release");
+        Assert.Null(Find("MenuBall(Clone)"));
+        Do("tap 500 900", "wait 0.5");
         Assert.Equal(2, Engine.Objects.FindAll(o => o.name == "MenuBall(Clone)" || o.name == "MenuBall").Count);
         Assert.True(Find("MenuBall(Clone)").transform.position.y > 3);
         Do("click SettingsButton", "tap 500 900");
