@@ -21,8 +21,8 @@ public static class Scenes
             int level = n;
             Engine.AddScene("Level" + level, () => Level(level));
         }
-        Engine.AddScene("Tutorial", Tutorial);
         Engine.AddScene("LevelSelect", LevelSelect);
+        Engine.AddScene("Tutorial", Tutorial);
         Engine.AddScene("HoopSelect", HoopSelect);
     }
 

@@ -92,6 +92,12 @@ public class LevelTests
         Assert.Equal(1, PlayerPrefs.GetInt("Level1Passed"));
         Assert.Equal("Level2", Scene);
         Assert.Equal("5", Text("HoopsLeftText"));
+        Launch("Level50", ("SkipTokens", 5));
+        FailLevel();
+        Do("click SkipButton", "click SkipYesButton", "wait 0.1");
+        Assert.Equal("LevelSelect", Scene);
+        Assert.Equal(0, PlayerPrefs.GetInt("SkipTokens"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Level50Passed"));
     }
 
     [Fact]
