@@ -105,6 +105,7 @@ public class GiveFreeChar : MonoBehaviour {
 			SkipContainer.SetActive(true);
 			SkipContainerFail.SetActive(true);
 			PlayerPrefs.SetInt("SkipTokens", PlayerPrefs.GetInt("SkipTokens") + 2);
+			PlayerPrefs.SetString("NextGiftTime", System.DateTime.Now.AddSeconds(86400).ToBinary().ToString());
 		}
 
 	}
@@ -112,8 +113,8 @@ public class GiveFreeChar : MonoBehaviour {
 	void WhichCharToGive(){
 		while(!CharacterAssigned){
 			// The int Range excludes the top value, so 2 to 20; HoopSelection needs at least 21
-			// entries.
-			WhichOne = Random.Range(2,21);
+			// entries. After 20 random draws, 2 to 20 are checked in turn.
+			WhichOne = AmountChecked < 20 ? Random.Range(2,21) : AmountChecked - 18;
 			AmountChecked++;
 			if(PlayerPrefs.GetInt("UnlockedCharacter" + WhichOne) == 0){
 				AwardedHoopImage.sprite = HoopSelection[WhichOne];
@@ -122,9 +123,8 @@ public class GiveFreeChar : MonoBehaviour {
 				PlayerPrefs.SetInt("CharacterSelected", WhichOne);
 				CharacterAssigned = true;
 			}
-			// After 20 random draws with no locked character found, everything is taken to be
-			// unlocked, although some may still be locked.
-			if(AmountChecked == 20){
+			// Once 20 has been checked in turn, every character is unlocked.
+			if(AmountChecked == 39){
 				CharacterAssigned = true;
 				PlayerPrefs.SetInt("UnlockedAll", 1);
 			}
@@ -153,6 +153,10 @@ public class GiveFreeChar : MonoBehaviour {
 			}
 			AwardedHoopObj.SetActive(true);
 			AwardedHoopObjFail.SetActive(true);
+		}
+		if(ShowNextGiftString != PlayerPrefs.GetString("NextGiftTime")){
+			AddedSeconds = System.DateTime.FromBinary(System.Convert.ToInt64(PlayerPrefs.GetString("NextGiftTime")));
+			ShowOnce = 2;
 		}
 		ShowNextGiftString = PlayerPrefs.GetString("NextGiftTime");
 		CurrentTime = System.DateTime.Now;
