@@ -21,6 +21,9 @@ public class RewardAdsManager : MonoBehaviour
     int RandomPickReward;
     int RewardChosen;
     int RewardTaken;
+    // The saved key and amount that a rewarded ad pays once it is watched to the end.
+    string RewardKey;
+    int RewardAmount;
 
     // Video
     private static HZVideoAd.AdDisplayListener ad;
@@ -84,8 +87,8 @@ public class RewardAdsManager : MonoBehaviour
 
         HZVideoAd.SetDisplayListener(listener);
 
-        // Same pause and mute handling for rewarded ads; the completion results are received but
-        // not acted on.
+        // Same pause and mute handling for rewarded ads; a complete result pays the reward that the
+        // button asked for, and an incomplete or failed ad pays nothing.
         HZIncentivizedAd.AdDisplayListener Rewardlistener = delegate (string adState, string adTag)
         {
             if (adState.Equals("show"))
@@ -104,6 +107,7 @@ public class RewardAdsManager : MonoBehaviour
             {
                 AudioListener.volume = 1;
                 Time.timeScale = 1;
+                RewardKey = null;
             }
 
             if (adState.Equals("fetch_failed"))
@@ -124,14 +128,15 @@ public class RewardAdsManager : MonoBehaviour
                 Time.timeScale = 1;
             }
 
-            if (adState.Equals("incentivized_result_complete"))
+            if (adState.Equals("incentivized_result_complete") && RewardKey != null)
             {
-
+                PlayerPrefs.SetInt(RewardKey, PlayerPrefs.GetInt(RewardKey) + RewardAmount);
+                RewardKey = null;
             }
 
             if (adState.Equals("incentivized_result_incomplete"))
             {
-
+                RewardKey = null;
             }
         };
 
@@ -197,10 +202,10 @@ public class RewardAdsManager : MonoBehaviour
 
     public void GetSkipToken()
     {
+        // The token is added by the listener once the ad is watched to the end.
+        RewardKey = "SkipTokens";
+        RewardAmount = 1;
         HZIncentivizedAd.Show();
-        // The token is granted straight after Show is called, without waiting on the listener's
-        // completion result, so it is added whether or not the ad is watched to the end.
-        PlayerPrefs.SetInt("SkipTokens", PlayerPrefs.GetInt("SkipTokens") + 1);
         UIManager.Adcounter = 0;
     }
 
@@ -218,8 +223,9 @@ public class RewardAdsManager : MonoBehaviour
 
     public void GiveMe50Diamonds()
     {
+        RewardKey = "DiamondTotal";
+        RewardAmount = 50;
         HZIncentivizedAd.Show();
-        PlayerPrefs.SetInt("DiamondTotal", PlayerPrefs.GetInt("DiamondTotal") + 50);
         ShowGiven50.SetActive(true);
         ShowGiven50Fail.SetActive(true);
         Reward50Pass.SetActive(false);
@@ -231,8 +237,9 @@ public class RewardAdsManager : MonoBehaviour
 
     public void GiveMe100Diamonds()
     {
+        RewardKey = "DiamondTotal";
+        RewardAmount = 100;
         HZIncentivizedAd.Show();
-        PlayerPrefs.SetInt("DiamondTotal", PlayerPrefs.GetInt("DiamondTotal") + 100);
         ShowGiven100.SetActive(true);
         ShowGiven100Fail.SetActive(true);
         Reward100Pass.SetActive(false);
