@@ -187,14 +187,13 @@ public static class Scenes
         cam.Canvas = canvas;
         cam.TheHoops = new GameObject[0];
         Fill(cam, canvas);
-        var trigger = Add<WhichLNum>("LevelTrigger", cam.gameObject);
-        trigger.gameObject.AddComponent<Collider>();
-        trigger.TheCam = cam.gameObject;
+        cam.gameObject.AddComponent<Collider>();
         for (int n = 1; n <= 50; n++)
         {
             var marker = Add<LevelSelect>(n.ToString());
             marker.transform.position = new Vector3(12 * (n - 1), 0, 0);
             marker.gameObject.AddComponent<Collider>();
+            marker.gameObject.AddComponent<WhichLNum>().TheCam = cam.gameObject;
             var check = marker.gameObject.AddComponent<CheckMe>();
             marker.gameObject.AddComponent<Button>().onClick.AddListener(check.SelectLevel);
         }

@@ -14,7 +14,7 @@ public class WhichLNum : MonoBehaviour {
 
 		// Only x comes from the marker. y and z are the camera's own, so the equality checks in
 		// MoveCamChar can match once the camera arrives.
-		TransPos = new Vector3(thing.transform.position.x, TheCam.transform.position.y, TheCam.transform.position.z);
+		TransPos = new Vector3(transform.position.x, TheCam.transform.position.y, TheCam.transform.position.z);
 	
 		TheCam.GetComponent<MoveCamChar>().closestObject = TransPos;
 		

@@ -14,7 +14,7 @@ public class SelectAndShopTests
         Assert.Equal("DRAG TO MOVE", Get<TextMesh>("DragText").text);
         Do("press 600 800", "wait 0.1", "move 120 800", "wait 0.1");
         Assert.Equal(30, Find("Camera").transform.position.x, 3);
-        Do("enter LevelTrigger 4", "release", "wait 1");
+        Do("enter Camera 4", "release", "wait 1");
         Assert.Equal(36, Find("Camera").transform.position.x);
         Assert.Equal(4, Get<MoveCamChar>("Camera").CharNumber);
         Assert.Contains("not an interactable", Do("click 4"));
