@@ -26,6 +26,8 @@ public class WindComponent : MonoBehaviour {
 	{
 		for (int i=0; i<objects.Count; i++)
 		{
+			// A collider destroyed inside the zone, or one with no rigidbody, is passed over.
+			if (objects[i] == null || objects[i].attachedRigidbody == null) continue;
 			Rigidbody body = objects[i].attachedRigidbody;
 			body.AddForce(Force);
 		}
