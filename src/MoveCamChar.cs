@@ -26,8 +26,7 @@ public class MoveCamChar : MonoBehaviour
 	public Text CoinsTotal;
     public Text StarsTotal;
     /// <summary>
-    /// Summed by CountStars on every enable without being reset first, so re-enabling the same
-    /// instance adds the saved stars again on top of the previous total.
+    /// Summed again from 0 by CountStars on every enable.
     /// </summary>
     public int WeGotStars = 0;
     public GameObject[] TheHoops;
@@ -647,6 +646,7 @@ public class MoveCamChar : MonoBehaviour
     /// </summary>
     void CountStars()
     {
+        WeGotStars = 0;
         for (int i = 0; i < 150; i++)
         {
             WeGotStars = WeGotStars + PlayerPrefs.GetInt("Level" + i + "Stars");
