@@ -138,9 +138,13 @@ public class LevelTests
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(2 + int.Parse(offer), PlayerPrefs.GetInt("DiamondTotal"));
         Assert.NotNull(Find("ShowGiven" + offer));
+        Get<RewardAdsManager>("RewardAdsManager").GiveMe100Diamonds();
+        Assert.Equal(2 + int.Parse(offer), PlayerPrefs.GetInt("DiamondTotal"));
         Launch("Level1");
         FailLevel();
         Do("click SkipButton", "click GetSkipsButton");
+        Assert.Equal(1, PlayerPrefs.GetInt("SkipTokens"));
+        Get<RewardAdsManager>("RewardAdsManager").GetSkipToken();
         Assert.Equal(1, PlayerPrefs.GetInt("SkipTokens"));
         Launch("Level1");
         FailLevel();
@@ -182,6 +186,13 @@ public class LevelTests
         PassLevel();
         Assert.StartsWith("00:02:5", Text("NextGiftTimer"));
         Assert.False(Get<Button>("GiftBoxButton").interactable);
+        var owned = new (string, int)[18];
+        for (int i = 0; i < 18; i++) owned[i] = ("UnlockedCharacter" + (i + 2), 1);
+        Launch("Level1", owned);
+        PassLevel();
+        UnityEngine.Random.InitState(3);
+        Do("click GiftBoxButton", "wait 0.1");
+        Assert.Equal(20, PlayerPrefs.GetInt("CharacterSelected"));
     }
 
     [Fact]
@@ -203,6 +214,8 @@ public class LevelTests
         Assert.Equal(2, PlayerPrefs.GetInt("SkipTokens"));
         Assert.Equal(0, PlayerPrefs.GetInt("FirstAward"));
         Assert.NotNull(Find("SkipContainer"));
+        DateTime day = DateTime.FromBinary(long.Parse(PlayerPrefs.GetString("NextGiftTime")));
+        Assert.InRange((day - DateTime.Now).TotalSeconds, 86395, 86400);
     }
 
     [Fact]
@@ -211,7 +224,7 @@ public class LevelTests
         Launch("Level1");
         Do(Shot);
         float still = Find(Hoop).GetComponent<Rigidbody>().velocity.x;
-        Do("enter WindZone " + Hoop, "wait 0.5");
+        Do("enter WindZone Pole1", "enter WindZone " + Hoop, "wait 0.5");
         float pushed = Find(Hoop).GetComponent<Rigidbody>().velocity.x;
         Assert.InRange(pushed - still, 1.4f, 1.6f);
         Do("exit WindZone " + Hoop, "wait 0.5");
