@@ -94,7 +94,7 @@ public class MoveCam : MonoBehaviour {
 		}
 		// Runs once here so the buy-all button can be hidden on the first frame if everything was
 		// already owned.
-		IsAllUNlocked();
+		IsAllUnlocked();
 	}
 
 	/// <summary>
@@ -285,7 +285,7 @@ public class MoveCam : MonoBehaviour {
 			ChangeAngle = true;
 			// Refreshes the all-owned flag on each release, which also picks up unlocks saved by
 			// purchase handlers elsewhere.
-			IsAllUNlocked();
+			IsAllUnlocked();
 			// Each release starts a new coroutine. An earlier one still waiting will also show the
 			// panel if no touch has begun since.
 			StartCoroutine (WaitDisplayButtons ());
@@ -860,7 +860,7 @@ public class MoveCam : MonoBehaviour {
 		// Reads the balance again just before writing, so the deduction applies to the stored
 		// total, not to the value shown on screen.
 		PlayerPrefs.SetInt("DiamondTotal", PlayerPrefs.GetInt("DiamondTotal") - 200);
-		IsAllUNlocked();
+		IsAllUnlocked();
 	}
 	/// <summary>
 	/// Stores the front index as the choice. Update only offers this button for an owned character,
@@ -877,7 +877,7 @@ public class MoveCam : MonoBehaviour {
 	/// here but are written by other code, so this flag cannot be set from this screen alone until
 	/// every bike is owned. It never clears the flag.
 	/// </summary>
-	void IsAllUNlocked()
+	void IsAllUnlocked()
 	{
 		if (PlayerPrefs.GetInt ("UnlockedCharacter1") == 1
 		    && PlayerPrefs.GetInt ("UnlockedCharacter6") == 1

@@ -26,10 +26,10 @@ public class RewardAdsManager : MonoBehaviour
     int RewardAmount;
 
     // Video
-    private static HZVideoAd.AdDisplayListener ad;
+    private static HZVideoAd.AdDisplayListener videoListener;
 
     // Rewards
-    private static HZIncentivizedAd.AdDisplayListener ae;
+    private static HZIncentivizedAd.AdDisplayListener incentivizedListener;
 
     /// <summary>
     /// Fetches both ad types once up front so IsAvailable can turn true before a button is pressed.
@@ -89,7 +89,7 @@ public class RewardAdsManager : MonoBehaviour
 
         // Same pause and mute handling for rewarded ads; a complete result pays the reward that the
         // button asked for, and an incomplete or failed ad pays nothing.
-        HZIncentivizedAd.AdDisplayListener Rewardlistener = delegate (string adState, string adTag)
+        HZIncentivizedAd.AdDisplayListener rewardListener = delegate (string adState, string adTag)
         {
             if (adState.Equals("show"))
             {
@@ -140,7 +140,7 @@ public class RewardAdsManager : MonoBehaviour
             }
         };
 
-        HZIncentivizedAd.SetDisplayListener(Rewardlistener);
+        HZIncentivizedAd.SetDisplayListener(rewardListener);
     }
     /// <summary>
     /// Polled every frame: reward buttons are interactable only while a rewarded ad is ready, and

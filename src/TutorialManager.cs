@@ -92,7 +92,7 @@ public class TutorialManager : MonoBehaviour {
 					
 					HoopCounterSection.GetComponent<FadeCanvasGroup>().enabled = true;
 					TheCam.GetComponent<ShootBall>().ShootHoop1();
-					StartCoroutine(ShopHoopCounter());	
+					StartCoroutine(ShowHoopCounter());	
 				}
 			}
 
@@ -119,7 +119,7 @@ public class TutorialManager : MonoBehaviour {
 		if(Part4 == true && Part4TapDelay == true && RetryingTutorial == false && Input.GetMouseButton(0))
 		{
 			Part4 = false;
-			// Resumes time that ShopHoopCounter paused.
+			// Resumes time that ShowHoopCounter paused.
 			Time.timeScale = 1;
 			TutorialPart3Panel.SetActive(false);
 			TutorialPart4Panel.SetActive(false);
@@ -156,7 +156,7 @@ public class TutorialManager : MonoBehaviour {
 		FingerDown = false;	
 	}
 
-	IEnumerator ShopHoopCounter()
+	IEnumerator ShowHoopCounter()
 	{
 		yield return new WaitForSeconds(0.4f);
 		// Time is paused from here, so the next wait must be realtime or it would never finish.
