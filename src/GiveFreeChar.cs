@@ -39,7 +39,6 @@ public class GiveFreeChar : MonoBehaviour {
 
 	public string ShowNextGiftString;
 
-	System.TimeSpan Zero = new System.TimeSpan(0,0,0,0);
 	private int ShowOnce;
 
 	private int CheckFirstOnly;
@@ -60,8 +59,7 @@ public class GiveFreeChar : MonoBehaviour {
 
 		}
 		if(PlayerPrefs.GetString("NextGiftTime") != null){ 
-			long temp=System.Convert.ToInt64(PlayerPrefs.GetString("NextGiftTime"));
-				AddedSeconds = System.DateTime.FromBinary(temp);
+			AddedSeconds = System.DateTime.FromBinary(System.Convert.ToInt64(PlayerPrefs.GetString("NextGiftTime")));
 			ShowOnce = 2;
 
 		}
@@ -178,7 +176,6 @@ public class GiveFreeChar : MonoBehaviour {
 			PlayerPrefs.SetInt("GiftWaiting", 0);
         }
 		if(PlayerPrefs.GetString("NextGiftTime") == ("00:00:00")){
-			string calcTime = string.Format("{0:00}:{1:00}:{2:00}", Zero.Hours, Zero.Minutes, Zero.Seconds);
 			NextGiftTimer.SetActive(false);
 			NextGiftText.SetActive(false);
 			NextGiftTimerFail.SetActive(false);
@@ -193,7 +190,6 @@ public class GiveFreeChar : MonoBehaviour {
 		// Once the stored time has passed, the gift box can be tapped again and GiftWaiting is set
 		// to 1.
 		if(calcdifference.TotalSeconds <= 0){
-			string calcTime = string.Format("{0:00}:{1:00}:{2:00}", Zero.Hours, Zero.Minutes, Zero.Seconds);
 			NextGiftTimer.SetActive(false);
 			NextGiftText.SetActive(false);
 			NextGiftTimerFail.SetActive(false);

@@ -9,7 +9,6 @@ public class GrowGacha : MonoBehaviour
 	public float HowFast = 0.6f;
 	void Start ()
 	{
-		transform.localScale = transform.localScale;
 		InvokeRepeating("ChangeSize",  HowFast, HowFast);
 	}
 

@@ -9,7 +9,6 @@ public class GrowTut : MonoBehaviour
 	public float HowFast = 0.6f;
 	void Start ()
 	{
-		transform.localScale = transform.localScale;
 		// Flips Grow every HowFast seconds, with the first flip after HowFast too, so the scale
 		// pulses between targetScale and StartScale.
 		InvokeRepeating("ChangeSize",  HowFast, HowFast);
